@@ -137,7 +137,7 @@ namespace Npgsql
             var scan = input as DbScanExpression;
             return scan == null
                 ? "(" + Select(input) + ")"
-                : Quote(scan.Target.Schema ?? "public") + "." + Quote(scan.Target.Table ?? scan.Target.Name);
+                : Quote(scan.Target.Schema) + "." + Quote(scan.Target.Table ?? scan.Target.Name);
         }
 
         private string Columns(DbExpression projection)
