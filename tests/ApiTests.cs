@@ -50,20 +50,17 @@ namespace Seminario.Tests
         [Fact]
         public void InterviewsOfOpening()
         {
-            var entrevistas = Get("Entrevistas/2");
-            var entrevista = entrevistas.Single();
-            Assert.Equal(new object[] { 3, 7.25, "Apto", 2, "Juan Perez" },
-                new object[] { (int)entrevista["Id_entrevista"], (double)entrevista["puntaje"], (string)entrevista["Notas"], (int)entrevista["candidato"]["id"], (string)entrevista["candidato"]["nombre"] });
+            var entrevista = Get("Entrevistas/1").Single(e => (int)e["Id_entrevista"] == 2);
+            Assert.Equal(new object[] { 6.0, "Le falta SQL", "2020-04-11T15:30:00", 2, "Juan Perez" },
+                new object[] { (double)entrevista["puntaje"], (string)entrevista["Notas"], entrevista["fecha"].ToString(Newtonsoft.Json.Formatting.None).Trim('"'), (int)entrevista["candidato"]["id"], (string)entrevista["candidato"]["nombre"] });
             Assert.Equal("2 SQL", Skills(entrevista["candidato"]["skills"]));
-            Assert.Equal("2 SQL", Skills(entrevista["skills"]));
+            Assert.Equal("1 C#,2 SQL", Skills(entrevista["skills"]));
         }
 
         [Fact]
         public void AllInterviews()
         {
-            var entrevistas = Get("Entrevistas");
-            Assert.Equal(new[] { 1, 2, 3 }, entrevistas.Select(e => (int)e["Id_entrevista"]).OrderBy(i => i));
-            Assert.Equal("1 C#,2 SQL", Skills(entrevistas.First(e => (int)e["Id_entrevista"] == 1)["skills"]));
+            Assert.Equal(new[] { 1, 2, 3 }, Get("Entrevistas").Select(e => (int)e["Id_entrevista"]).OrderBy(i => i));
         }
 
         [Fact]
