@@ -19,8 +19,12 @@ namespace Seminario.Controllers
         internal static CandidatoResultado Resultado(int idCandidato)
         {
             Seminario.DTO.Candidatos candidato = Candidatos.getCandidatoDTO(idCandidato);
-            List<int> idSkills = new RecruitifyEntities().Candidato_skill_mapping
-                .Where(x => x.Id_candidato == idCandidato).Select(x => x.Id_skill).ToList();
+            List<int> idSkills;
+            using (RecruitifyEntities context = new RecruitifyEntities())
+            {
+                idSkills = context.Candidato_skill_mapping
+                    .Where(x => x.Id_candidato == idCandidato).Select(x => x.Id_skill).ToList();
+            }
             return new CandidatoResultado
             {
                 id = candidato.Id_candidato,

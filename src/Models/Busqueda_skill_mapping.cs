@@ -17,14 +17,16 @@ namespace Seminario.Models
         /// </summary>
         public static List<Seminario.DTO.Busqueda_skill_mapping> getListDto(int idBusqueda)
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            List<Busqueda_skill_mapping> res = context.Busqueda_skill_mapping.Where(x => x.Id_busqueda == idBusqueda).ToList();
-            List<Seminario.DTO.Busqueda_skill_mapping> ret = new List<Seminario.DTO.Busqueda_skill_mapping>();
-            foreach (var busqueda_skill in res)
+            using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                ret.Add(busqueda_skill.convertToDtoBusquedaSkillMapping());
+                List<Busqueda_skill_mapping> res = context.Busqueda_skill_mapping.Where(x => x.Id_busqueda == idBusqueda).ToList();
+                List<Seminario.DTO.Busqueda_skill_mapping> ret = new List<Seminario.DTO.Busqueda_skill_mapping>();
+                foreach (var busqueda_skill in res)
+                {
+                    ret.Add(busqueda_skill.convertToDtoBusquedaSkillMapping());
+                }
+                return ret;
             }
-            return ret;
         }
 
         /// <summary>

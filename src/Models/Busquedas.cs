@@ -17,9 +17,11 @@ namespace Seminario.Models
         /// </summary>
         public static Seminario.DTO.Busquedas getDtoBusqueda(int idBusqueda)
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            Busquedas busqueda = context.Busquedas.Where(x => x.Id_busqueda == idBusqueda).First();
-            return busqueda.ConvertToDTOBusqueda();
+            using (RecruitifyEntities context = new RecruitifyEntities())
+            {
+                Busquedas busqueda = context.Busquedas.Where(x => x.Id_busqueda == idBusqueda).First();
+                return busqueda.ConvertToDTOBusqueda();
+            }
         }
         /// <summary>
         /// Copies only members whose names match; DTO lists named with a _2 prefix or _skills are

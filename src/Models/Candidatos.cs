@@ -16,9 +16,11 @@ namespace Seminario.Models
         /// </summary>
         public static Seminario.DTO.Candidatos getCandidatoDTO(int idCandidato)
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            Candidatos candidato = context.Candidatos.Where(x => x.Id_candidato == idCandidato).First();
-            return candidato.ConvertToDtoCandidato();
+            using (RecruitifyEntities context = new RecruitifyEntities())
+            {
+                Candidatos candidato = context.Candidatos.Where(x => x.Id_candidato == idCandidato).First();
+                return candidato.ConvertToDtoCandidato();
+            }
         }
         /// <summary>
         /// Scalar fields are copied by name; navigation DTO members with the _2 prefix stay null.

@@ -17,14 +17,16 @@ namespace Seminario.Models
         /// </summary>
         public static List<Seminario.DTO.Entrevistas> getDtoEntrevistas(int idBusqueda)
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            List<Entrevistas> Entrevistas = context.Entrevistas.Where(x => x.Id_busqueda == idBusqueda).ToList();
-            List<Seminario.DTO.Entrevistas> dtoEntrevistas = new List<Seminario.DTO.Entrevistas>();
-            foreach (var entrevista in Entrevistas)
+            using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                dtoEntrevistas.Add(entrevista.convertToDtoEntrevista());
+                List<Entrevistas> Entrevistas = context.Entrevistas.Where(x => x.Id_busqueda == idBusqueda).ToList();
+                List<Seminario.DTO.Entrevistas> dtoEntrevistas = new List<Seminario.DTO.Entrevistas>();
+                foreach (var entrevista in Entrevistas)
+                {
+                    dtoEntrevistas.Add(entrevista.convertToDtoEntrevista());
+                }
+                return dtoEntrevistas;
             }
-            return dtoEntrevistas;
         }
 
         /// <summary>
@@ -33,14 +35,16 @@ namespace Seminario.Models
         /// </summary>
         public static List<Seminario.DTO.Entrevistas> getDtoEntrevistas()
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            List<Entrevistas> Entrevistas = context.Entrevistas.ToList();
-            List<Seminario.DTO.Entrevistas> dtoEntrevistas = new List<Seminario.DTO.Entrevistas>();
-            foreach (var entrevista in Entrevistas)
+            using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                dtoEntrevistas.Add(entrevista.convertToDtoEntrevista());
+                List<Entrevistas> Entrevistas = context.Entrevistas.ToList();
+                List<Seminario.DTO.Entrevistas> dtoEntrevistas = new List<Seminario.DTO.Entrevistas>();
+                foreach (var entrevista in Entrevistas)
+                {
+                    dtoEntrevistas.Add(entrevista.convertToDtoEntrevista());
+                }
+                return dtoEntrevistas;
             }
-            return dtoEntrevistas;
         }
 
         /// <summary>

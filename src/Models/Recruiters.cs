@@ -15,14 +15,16 @@ namespace Seminario.Models
         /// </summary>
         public static List<Seminario.DTO.Recruiters> getListDto(int idRol)
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            List<Recruiters> res = context.Recruiters.Where(x => x.Id_rol == idRol).ToList();
-            List<Seminario.DTO.Recruiters> ret = new List<Seminario.DTO.Recruiters>();
-            foreach (var item in res)
+            using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                ret.Add(item.ConvertToDTORecruiter());
+                List<Recruiters> res = context.Recruiters.Where(x => x.Id_rol == idRol).ToList();
+                List<Seminario.DTO.Recruiters> ret = new List<Seminario.DTO.Recruiters>();
+                foreach (var item in res)
+                {
+                    ret.Add(item.ConvertToDTORecruiter());
+                }
+                return ret;
             }
-            return ret;
         }
 
         /// <summary>

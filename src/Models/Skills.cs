@@ -17,16 +17,18 @@ namespace Seminario.Models
         /// </summary>
         public static List<Seminario.DTO.Skills> getListDto(IEnumerable<int> idSkills)
         {
-            RecruitifyEntities context = new RecruitifyEntities();
-            // The Contains call is turned into an IN list in SQL, so idSkills must be a sequence
-            // EF can read as constants.
-            List<Skills> skills = context.Skills.Where(x => idSkills.Contains(x.Id_skill)).ToList();
-            List<Seminario.DTO.Skills> ret = new List<Seminario.DTO.Skills>();
-            foreach (var skill in skills)
+            using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                ret.Add(skill.convertToDtoSkill());
+                // The Contains call is turned into an IN list in SQL, so idSkills must be a sequence
+                // EF can read as constants.
+                List<Skills> skills = context.Skills.Where(x => idSkills.Contains(x.Id_skill)).ToList();
+                List<Seminario.DTO.Skills> ret = new List<Seminario.DTO.Skills>();
+                foreach (var skill in skills)
+                {
+                    ret.Add(skill.convertToDtoSkill());
+                }
+                return ret;
             }
-            return ret;
         }
         /// <summary>
         /// Copies id and name; the _2 prefixed DTO lists stay null.
