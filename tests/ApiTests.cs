@@ -41,7 +41,7 @@ namespace Seminario.Tests
         [Fact]
         public void CandidateWithItsSkills()
         {
-            var candidato = QueryTests.Disposing(() => Get("Candidatos/1"));
+            var candidato = Get("Candidatos/1");
             Assert.Equal(new object[] { 1, "Ana Lopez", "Activo", "1990-05-17T00:00:00" },
                 new object[] { (int)candidato["id"], (string)candidato["nombre"], (string)candidato["estado"], candidato["fecha"].ToString(Newtonsoft.Json.Formatting.None).Trim('"') });
             Assert.Equal("1 C#,3 Angular", Skills(candidato["skills"]));

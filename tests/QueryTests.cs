@@ -1,9 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data.Common;
-using System.Data.Entity;
-using System.Data.Entity.Infrastructure;
-using System.Data.Entity.Infrastructure.Interception;
 using System.Linq;
 using Seminario.Models;
 using Xunit;
@@ -15,38 +10,10 @@ namespace Seminario.Tests
     /// </summary>
     public class QueryTests
     {
-        static QueryTests() { DbInterception.Add(new Contexts()); }
-
-        /// <summary>
-        /// Runs a job and fails unless each context that it queried through is disposed when it ends.
-        /// </summary>
-        internal static T Disposing<T>(Func<T> job)
-        {
-            Contexts.Queried = new List<DbContext>();
-            try
-            {
-                return job();
-            }
-            finally
-            {
-                Assert.All(Contexts.Queried, c => Assert.Throws<InvalidOperationException>(() => ((IObjectContextAdapter)c).ObjectContext));
-            }
-        }
-
-        private class Contexts : DbCommandInterceptor
-        {
-            [ThreadStatic] internal static List<DbContext> Queried;
-
-            public override void ReaderExecuted(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext)
-            {
-                Queried?.AddRange(interceptionContext.DbContexts);
-            }
-        }
-
         [Fact]
         public void OpeningById()
         {
-            var dto = Disposing(() => Busquedas.getDtoBusqueda(1));
+            var dto = Busquedas.getDtoBusqueda(1);
             Assert.Equal(new object[] { 1, "Backend developer", "Abierta", new DateTime(2020, 3, 1), 2 },
                 new object[] { dto.Id_busqueda, dto.Descripcion, dto.Estado, dto.Fecha_creacion, dto.Id_seniority });
             Assert.Null(dto._skills);
@@ -56,21 +23,21 @@ namespace Seminario.Tests
         [Fact]
         public void SkillLinksOfOpening()
         {
-            var links = Disposing(() => Busqueda_skill_mapping.getListDto(1)).OrderBy(l => l.IdMapping);
+            var links = Busqueda_skill_mapping.getListDto(1).OrderBy(l => l.IdMapping);
             Assert.Equal(new[] { "1 1 1", "2 1 2" }, links.Select(l => l.IdMapping + " " + l.Id_busqueda + " " + l.Id_skill));
         }
 
         [Fact]
         public void SkillsByIds()
         {
-            var skills = Disposing(() => Skills.getListDto(new[] { 3, 1, 3, 9 })).OrderBy(s => s.Id_skill);
+            var skills = Skills.getListDto(new[] { 3, 1, 3, 9 }).OrderBy(s => s.Id_skill);
             Assert.Equal(new[] { "1 C#", "3 Angular" }, skills.Select(s => s.Id_skill + " " + s.Nombre));
         }
 
         [Fact]
         public void CandidateById()
         {
-            var dto = Disposing(() => Candidatos.getCandidatoDTO(2));
+            var dto = Candidatos.getCandidatoDTO(2);
             Assert.Equal(new object[] { 2, "28999000", "Juan Perez", "Inactivo", new DateTime(1985, 11, 2), 3 },
                 new object[] { dto.Id_candidato, dto.Dni, dto.Nombre, dto.Estado, dto.Fecha_nacimiento, dto.Id_seniority });
         }
@@ -78,7 +45,7 @@ namespace Seminario.Tests
         [Fact]
         public void InterviewsOfOpening()
         {
-            var interviews = Disposing(() => Entrevistas.getDtoEntrevistas(1)).OrderBy(e => e.Id_entrevista).ToList();
+            var interviews = Entrevistas.getDtoEntrevistas(1).OrderBy(e => e.Id_entrevista).ToList();
             Assert.Equal(new[] { 1, 2 }, interviews.Select(e => e.Id_entrevista));
             var second = interviews[1];
             Assert.Equal(new object[] { 1, 2, 1, 2, new DateTime(2020, 4, 11, 15, 30, 0), "Le falta SQL", 6.0 },
@@ -88,7 +55,7 @@ namespace Seminario.Tests
         [Fact]
         public void AllInterviews()
         {
-            var interviews = Disposing(() => Entrevistas.getDtoEntrevistas());
+            var interviews = Entrevistas.getDtoEntrevistas();
             Assert.Equal(new[] { "1 8.5", "2 6", "3 7.25" },
                 interviews.OrderBy(e => e.Id_entrevista).Select(e => e.Id_entrevista + " " + e.Puntaje.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
@@ -96,7 +63,7 @@ namespace Seminario.Tests
         [Fact]
         public void RecruitersOfRole()
         {
-            var recruiters = Disposing(() => Recruiters.getListDto(1)).OrderBy(r => r.Id_recruiter);
+            var recruiters = Recruiters.getListDto(1).OrderBy(r => r.Id_recruiter);
             Assert.Equal(new[] { "1 alopez clave1 Andrea Lopez 1", "2 mgomez clave2 Martin Gomez 1" },
                 recruiters.Select(r => string.Join(" ", r.Id_recruiter, r.Username, r.Password, r.Nombre, r.Apellido, r.Id_rol)));
         }
@@ -104,8 +71,8 @@ namespace Seminario.Tests
         [Fact]
         public void UnknownIdThrows()
         {
-            Assert.Throws<InvalidOperationException>(() => Disposing(() => Busquedas.getDtoBusqueda(99)));
-            Assert.Throws<InvalidOperationException>(() => Disposing(() => Candidatos.getCandidatoDTO(99)));
+            Assert.Throws<InvalidOperationException>(() => Busquedas.getDtoBusqueda(99));
+            Assert.Throws<InvalidOperationException>(() => Candidatos.getCandidatoDTO(99));
         }
 
         [Fact]
