@@ -19,9 +19,9 @@ namespace Seminario.Models
         {
             using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                List<Entrevistas> Entrevistas = context.Entrevistas.Where(x => x.Id_busqueda == idBusqueda).ToList();
+                List<Entrevistas> entrevistas = context.Entrevistas.Where(x => x.Id_busqueda == idBusqueda).ToList();
                 List<Seminario.DTO.Entrevistas> dtoEntrevistas = new List<Seminario.DTO.Entrevistas>();
-                foreach (var entrevista in Entrevistas)
+                foreach (var entrevista in entrevistas)
                 {
                     dtoEntrevistas.Add(entrevista.convertToDtoEntrevista());
                 }
@@ -37,9 +37,9 @@ namespace Seminario.Models
         {
             using (RecruitifyEntities context = new RecruitifyEntities())
             {
-                List<Entrevistas> Entrevistas = context.Entrevistas.ToList();
+                List<Entrevistas> entrevistas = context.Entrevistas.ToList();
                 List<Seminario.DTO.Entrevistas> dtoEntrevistas = new List<Seminario.DTO.Entrevistas>();
-                foreach (var entrevista in Entrevistas)
+                foreach (var entrevista in entrevistas)
                 {
                     dtoEntrevistas.Add(entrevista.convertToDtoEntrevista());
                 }
